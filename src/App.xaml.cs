@@ -1,0 +1,11 @@
+using System.Windows;
+
+namespace DorteNor
+{
+    /// <summary>
+    /// アプリケーションクラス
+    /// </summary>
+    public partial class App
+    {
+    }
+}
