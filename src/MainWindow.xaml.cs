@@ -14,6 +14,7 @@ namespace DorteNor
         public MainWindow()
         {
             InitializeComponent();
+            DataContext = new MainWindowViewModel();
             // The method-group target binds to Close(string) rather than Window.Close(), so only
             // the exact "CloseMainWindow" message closes the clock.
             Messenger.Default.Register<string>(this, Close);

@@ -11,7 +11,7 @@ namespace DorteNor
 {
     /// <summary>
     /// Backs the clock window. Time and date values are read from the clock on every get, and a
-    /// one-minute timer re-raises their change notifications so bindings pick up the new values.
+    /// one-second timer re-raises their change notifications so bindings pick up the new values.
     /// </summary>
     internal class MainWindowViewModel : ViewModelBase
     {
@@ -221,9 +221,8 @@ namespace DorteNor
             // A DispatcherTimer ticks on the UI thread, so SetWatch can raise notifications
             // without marshalling.
             timer = new DispatcherTimer(DispatcherPriority.Normal);
-            // The first tick comes one minute after construction, not on a minute boundary, so the
-            // hands can lag the real time by up to a minute.
-            timer.Interval = new TimeSpan(0, 1, 0);
+            // Ticks every second, so the minute shown changes at most a second after the clock's.
+            timer.Interval = new TimeSpan(0, 0, 1);
             timer.Tick += new EventHandler(SetWatch);
             timer.Start();
         }
@@ -235,6 +234,7 @@ namespace DorteNor
             RaisePropertyChanged("MinuteHandAngle");
             RaisePropertyChanged("Date");
             RaisePropertyChanged("HolidayName");
+            RaisePropertyChanged("DateForeground");
         }
 
         /// <summary>

@@ -14,6 +14,7 @@ namespace DorteNor.Color
         public ColorPickerView()
         {
             InitializeComponent();
+            DataContext = new ColorPickerViewModel();
             // Every string sent through the default messenger reaches this window, including the
             // "Name=value" colour messages, so CloseColorPicker has to filter by exact text.
             Messenger.Default.Register<string>(this, CloseColorPicker);
