@@ -267,20 +267,20 @@ namespace DorteNor
                     this.DateForeground = message_splits[1];
                     break;
                 case "DateSatdayForeground":
-                    // Persists the colour so it survives a restart. The Date* keys below are saved
-                    // the same way.
+                    // The DateForeground getter reads the weekend and holiday colours from the
+                    // settings, so the preview sets them in memory only; the dialog saves them.
                     Settings1.Default.DateSatdayForeground = message_splits[1];
-                    Settings1.Default.Save();
-                    this.dateForeground = message_splits[1];
+                    RaisePropertyChanged("DateForeground");
                     break;
                 case "DateSundayForegroud":
                     Settings1.Default.DateSaundayForegroud= message_splits[1];
-                    Settings1.Default.Save();
-                    this.DateForeground = message_splits[1];
+                    RaisePropertyChanged("DateForeground");
+                    break;
+                case "DateHolidyForeground":
+                    Settings1.Default.DateHolidyForeground = message_splits[1];
+                    RaisePropertyChanged("DateForeground");
                     break;
                 case "DateHolidayNameForeground":
-                    Settings1.Default.DateSatdayForeground = message_splits[1];
-                    Settings1.Default.Save();
                     this.DateHolidayNameForeground = message_splits[1];
                     break;
                 default:

@@ -257,6 +257,9 @@ namespace DorteNor.Color
         // 色キャンセルボタンコマンドメソッド
         private void CancelButtonCommandExecute()
         {
+            // Drops the previews that the clock set in memory, so the comparisons below see the
+            // saved colours.
+            Settings1.Default.Reload();
             // Only values that differ are reassigned, so the clock receives revert messages just
             // for the colours that were previewed. Going through the property setters, not the
             // fields, is what sends those messages.
@@ -339,12 +342,15 @@ namespace DorteNor.Color
             // 更新された場合
             if (isUpdate)
             {
-                // Choosing Cancel here throws away the in-memory choice but not what the clock is
-                // previewing; the window closes either way.
+                // Anything but OK reverts the previews as Cancel does; the window closes either way.
                 var res = MessageBox.Show("更新を保存しますか？", "確認", MessageBoxButton.OKCancel);
                 if (res == MessageBoxResult.OK)
                 {
                     SaveButtonCommandExecute();
+                }
+                else
+                {
+                    CancelButtonCommandExecute();
                 }
             }
             // 終了
