@@ -50,7 +50,7 @@ namespace DorteNor.Tests
                 Messenger.Default.Unregister<string>(received);
             }
         }
-    
+
         [Fact]
         public void Preview_ReachesClockWithoutSaving()
         {
