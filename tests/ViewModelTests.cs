@@ -70,6 +70,10 @@ namespace DorteNor.Tests
             Assert.Equal("Yellow", Settings1.Default.DateSatdayForeground);
             Settings1.Default.Reload();
             Assert.Equal("Brown", Settings1.Default.DateHolidyForeground);
+
+            raised.Clear();
+            dialog.DateSatdayForeground = "Blue";
+            Assert.Contains("DateForeground", raised);
         }
 
         [Fact]
