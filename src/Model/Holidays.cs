@@ -230,25 +230,24 @@ namespace DorteNor.Model
             // Each entry must read "yyyy/MM/dd;name". A malformed entry makes Split or int.Parse
             // throw, and an impossible date such as 2013/02/30 throws from the DateTime
             // constructor, so one bad line stops the whole object from being created.
-            foreach(string scharP in holidayCollection)
+            foreach(string holiday in holidayCollection)
             {
                 // Only the first two pieces are used, so a name that contains ';' would be cut at
                 // that point.
-                string[] dateString = scharP.Split(';');
-                char[] CS = { '/' };
+                string[] holidayParts = holiday.Split(';');
                 // The date is split by hand instead of parsed with DateTime.Parse, so the result
                 // does not depend on the current culture's date format.
-                string[] data = dateString[0].Split(CS);
-                int Year = int.Parse(data[0]);
-                int Month = int.Parse(data[1]);
-                int Day = int.Parse(data[2]);
+                string[] dateParts = holidayParts[0].Split('/');
+                int year = int.Parse(dateParts[0]);
+                int month = int.Parse(dateParts[1]);
+                int day = int.Parse(dateParts[2]);
                 // The constructed DateTime has a zero time part and Unspecified kind; callers must
                 // pass a value with no time part (for example DateTime.Today or value.Date) or the
                 // lookup never matches.
-                DateTime holidayDate = new DateTime(Year, Month, Day);
+                DateTime holidayDate = new DateTime(year, month, day);
                 // Add throws on a duplicate date, so a day must appear only once even if it
                 // carries two holiday names; join them into one entry instead.
-                holidaySortedDictionary.Add(holidayDate, dateString[1]);
+                holidaySortedDictionary.Add(holidayDate, holidayParts[1]);
             }
         }
 
