@@ -15,12 +15,10 @@ namespace DorteNor
         {
             InitializeComponent();
             DataContext = new MainWindowViewModel();
-            // The method-group target binds to Close(string) rather than Window.Close(), so only
-            // the exact "CloseMainWindow" message closes the clock.
-            Messenger.Default.Register<string>(this, Close);
+            Messenger.Default.Register<string>(this, CloseMainWindow);
         }
 
-        public void Close(string message)
+        public void CloseMainWindow(string message)
         {
             if(message== "CloseMainWindow")
             {
