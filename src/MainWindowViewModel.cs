@@ -52,8 +52,7 @@ namespace DorteNor
             {
                 // The getter ignores the backing field and always reads the clock. Six degrees per
                 // minute, so minute 15 gives 90.
-                int minute = DateTime.Now.Minute;
-                return minute * 6;
+                return DateTime.Now.Minute * 6;
             }
             set
             {
@@ -134,8 +133,7 @@ namespace DorteNor
             get
             {
                 Holidays holidays = new Holidays();
-                string name = holidays.GetHolidayName(DateTime.Now.Date);
-                return name; 
+                return holidays.GetHolidayName(DateTime.Now.Date);
             }
         }
 
@@ -169,7 +167,7 @@ namespace DorteNor
                     {
                         return Settings1.Default.DateSatdayForeground;
                     }
-                    else if(System.DateTime.Now.DayOfWeek == System.DayOfWeek.Sunday)
+                    else if(today.DayOfWeek == System.DayOfWeek.Sunday)
                     {
                         return Settings1.Default.DateSaundayForegroud;
                     }
@@ -203,9 +201,9 @@ namespace DorteNor
         /// <summary>
         /// The getter never returns this value. It is only overwritten by the setter.
         /// </summary>
-        double minuteHandAngle = 270.0f;
+        double minuteHandAngle = 270.0;
         string watchHourHandColor = Settings1.Default.WatchHourHandColor;
-        double hourHandAngle = 180.0f;
+        double hourHandAngle = 180.0;
         DateTime date = System.DateTime.Now;
         string dateBackground = Settings1.Default.DateBackground;
         string dateForeground = Settings1.Default.DateForeground;
@@ -311,7 +309,7 @@ namespace DorteNor
         void ExitCommandExecute()
         {
             // The window listening for this message does the actual close.
-            base.MessengerInstance.Send("CloseMainWindow");
+            MessengerInstance.Send("CloseMainWindow");
         }
 
         bool CanExitCommandExecute()
